@@ -5,9 +5,10 @@ public class AIWaveFunctionTests
 {
 	const int Draws = 200;
 
-	static float[] Picks(AIWaveFunction wave, float inside, float outside)
+	// Picks over the whole width.
+	static float[] Picks(AIWaveFunction wave)
 	{
-		return Enumerable.Range(0, Draws).Select(_ => wave.PickTurnPointAtRandom(inside, outside)).ToArray();
+		return Enumerable.Range(0, Draws).Select(_ => wave.PickTurnPointAtRandom(0.0f, 1.0f)).ToArray();
 	}
 
 	// Over the whole width the skewed edge cell weighs 32 against 6.3 for all the others.
@@ -18,7 +19,7 @@ public class AIWaveFunctionTests
 	{
 		var wave = new AIWaveFunction();
 		wave.InitArray(0.0f, 1.0f, skew);
-		Assert.True(Picks(wave, 0.0f, 1.0f).Count(pick => pick == edgeCentre) > Draws / 2);
+		Assert.True(Picks(wave).Count(pick => pick == edgeCentre) > Draws / 2);
 	}
 
 	// 0.49 falls in cell 31, so every cell below the middle is cleared.
@@ -28,7 +29,7 @@ public class AIWaveFunctionTests
 		var wave = new AIWaveFunction();
 		wave.InitArray(0.0f, 1.0f, 0.0f);
 		wave.SetAvoidRange(0.0f, 0.49f, 0.0f);
-		Assert.All(Picks(wave, 0.0f, 1.0f), pick => Assert.True(pick > 0.5f));
+		Assert.All(Picks(wave), pick => Assert.True(pick > 0.5f));
 	}
 
 	// The desired range, cells 32 to 47, starts with no weight of its own.
@@ -38,7 +39,7 @@ public class AIWaveFunctionTests
 		var wave = new AIWaveFunction();
 		wave.InitArray(0.0f, 0.49f, 0.0f);
 		wave.SetDesiredRange(0.5f, 0.74f, 1.0f);
-		Assert.All(Picks(wave, 0.0f, 1.0f), pick => Assert.InRange(pick, 0.5f, 0.75f));
+		Assert.All(Picks(wave), pick => Assert.InRange(pick, 0.5f, 0.75f));
 	}
 
 	[Fact]
@@ -46,7 +47,7 @@ public class AIWaveFunctionTests
 	{
 		var wave = new AIWaveFunction();
 		wave.InitArray(0.5f, 0.5f, 0.0f);
-		Assert.All(Picks(wave, 0.0f, 1.0f), pick => Assert.Equal(65.0f / 128, pick));
+		Assert.All(Picks(wave), pick => Assert.Equal(65.0f / 128, pick));
 	}
 
 	[Fact]
