@@ -113,7 +113,7 @@ public class AIWaveFunction
 			{
 				// Returns the centre of the chosen cell as a fraction of the width: cell 0 gives
 				// 1/128 ≈ 0.008, cell 63 gives 127/128 ≈ 0.992.
-				finalvalue = (((float)ndx)*2.0f+1.0f) / (ARRAY_SIZE*2.0f);
+				finalvalue = (ndx*2.0f+1.0f) / (ARRAY_SIZE*2.0f);
 				break;
 			}
 		}
